@@ -1,0 +1,120 @@
+using AutoMapper;
+using MelmeRen.Mvc.Repositories;
+using MelmeRen.Repositories;
+using System.Data.Linq.Mapping;
+using System.Linq.Expressions;
+using System.Web.Configuration;
+using System.Web.Mvc;
+
+namespace MelmeRen.Mvc.Controllers
+{
+    /// <summary>
+    /// A command controller repository for (C)ommand, (U)pdate and (D)elete methods. 
+    /// For more commands use one of the other repository classes.
+    /// </summary>
+    /// <typeparam name="TCreateInputModel">
+    /// The create parameters, the input model (so you don't need to specify unused properties), this class will use AutoMapper to map fields with the same name.
+    /// </typeparam>
+    /// <typeparam name="TEditInputModel">
+    /// The edit parameters, the input model (so you don't need to specify unused properties), this class will use AutoMapper to map fields with the same name.
+    /// </typeparam>
+    /// <typeparam name="TEntity">
+    /// The EF data model, repository pattern entity used to associate to the DBContext and to configure your data access layer.
+    /// </typeparam>
+    public class CUDCommand<
+                TCreateInputModel
+            ,   TEditInputModel
+            ,   TEntity
+            > : Command
+
+        where TCreateInputModel : class
+        where TEditInputModel : class
+        where TEntity : class
+    {
+        /// <summary>
+        /// Prevents disposing the repository or the base controller twice.
+        /// </summary>
+        private bool disposed;
+
+        /// <summary>
+        /// An abstraction over the database context, for the specific table of this user interface.
+        /// </summary>
+        protected IRepository<TEntity> Repository { get; set; }
+
+
+        /// <summary>
+        /// Constructs a new command repository controller using the default
+        /// implementation of IRepository.
+        /// </summary>
+        public CUDCommand(IRepository<TEntity> repository)
+        {
+            Repository = repository;
+        }
+
+
+        #region Create
+
+        /// <summary>
+        /// Saves the add and save changes.
+        /// </summary>
+        /// <param name="inputModel">The create input model.</param>
+        public virtual void SaveChanges(TCreateInputModel inputModel)
+        {
+            // AutoMapper copies same-named fields into a new TEntity before it is added.
+            Repository.Add(Mapper.Map<TEntity>(inputModel));
+            Repository.SaveChanges();
+        }
+        #endregion
+
+        #region Edit
+
+        /// <summary>
+        /// Saves the update and save changes.
+        /// </summary>
+        /// <param name="editInputModel">The edit input model.</param>
+        public virtual void SaveChanges(TEditInputModel editInputModel)
+        {
+            // The update sends a new mapped object, so fields the edit model lacks are set to
+            // their defaults.
+            Repository.Update(Mapper.Map<TEntity>(editInputModel));
+            Repository.SaveChanges();
+        }
+        #endregion
+
+        #region Delete
+
+        /// <summary>
+        /// Deletes the specified identifier.
+        /// </summary>
+        /// <param name="id">The identifier.</param>
+        public virtual void Delete(int id)
+        {
+            // The record is looked up by integer id and deleted in the same unit of work as the
+            // save.
+            Repository.Delete(Repository.Find(id));
+            Repository.SaveChanges();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases all the resources used by the <see cref="T:System.ComponentModel.Component" />.
+        /// </summary>
+        /// <param name="disposing">
+        /// true to release both managed and unmanaged resources; false to release only unmanaged resources.
+        /// </param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposed)
+                return;
+            // Only on explicit disposal is the managed repository released and cleared.
+            if (disposing && Repository != null)
+            {
+                Repository.Dispose();
+                Repository = null;
+            }
+            disposed = true;
+            base.Dispose(disposing);
+        }
+    }
+}
