@@ -7,7 +7,7 @@ namespace MelmeRen.Mvc.Controllers
     /// </summary>
     public class ConfirmationMessageViewModel
     {
-        public ConfirmationMessageActionPerformed ActionPerformed { get; set; }
+        public ConfirmationMessageType ActionPerformed { get; set; }
         public string EntityDescription { get; set; }
     }
 }

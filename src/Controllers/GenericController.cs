@@ -69,7 +69,7 @@ namespace MelmeRen.Mvc.Controllers
             return new RedirectToRouteResultWithPaging(mergedRouteValues);
         }
 
-        protected internal virtual void SetConfirmationMessage(string entity, ConfirmationMessageActionPerformed type)
+        protected internal virtual void SetConfirmationMessage(string entity, ConfirmationMessageType type)
         {
             // This overwrites any earlier message, because one TempData slot holds a single
             // confirmation per redirect.

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.AspNet.Identity.Owin;
 
 namespace MelmeRen.Mvc.AspNet.Identity
 {

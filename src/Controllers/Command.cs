@@ -1,0 +1,23 @@
+using System;
+
+namespace MelmeRen.Mvc.Controllers
+{
+    /// <summary>
+    /// The base of the commands, which own their repository and release it when disposed.
+    /// </summary>
+    public abstract class Command : IDisposable
+    {
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        /// <summary>
+        /// Releases unmanaged and - optionally - managed resources.
+        /// </summary>
+        /// <param name="disposing">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+}
