@@ -27,6 +27,7 @@ namespace MelmeRen.Mvc.Example
 
     public class EditTool
     {
+        [Key]
         public int Id { get; set; }
         public string Name { get; set; }
     }

@@ -49,7 +49,7 @@ namespace MelmeRen.Mvc.Tests
         }
 
         [Fact]
-        public void UpdateReplacesTheStoredRowWithTheMappedOne()
+        public void UpdateCopiesTheEditOntoTheStoredRowAndKeepsItsOtherColumns()
         {
             var updates = new Func<IRepository<Item>, Action<EditItem>>[]
             {
@@ -65,7 +65,7 @@ namespace MelmeRen.Mvc.Tests
                 update(new ListRepository<Item>(rows))(new EditItem { Id = 2, Name = "Bucket" });
 
                 Assert.Equal(new[] { "Anvil", "Bucket" }, rows.Select(x => x.Name));
-                Assert.Null(rows[1].Note);
+                Assert.Equal("stored", rows[1].Note);
             }
         }
 

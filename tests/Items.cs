@@ -20,6 +20,7 @@ namespace MelmeRen.Mvc.Tests
 
     public class EditItem
     {
+        [Key]
         public int Id { get; set; }
         public string Name { get; set; }
     }

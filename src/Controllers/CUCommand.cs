@@ -77,9 +77,10 @@ namespace MelmeRen.Mvc.Controllers
         /// <param name="editInputModel">The edit input model.</param>
         public virtual void SaveChanges(TEditInputModel editInputModel)
         {
-            // The mapped entity is a fresh object, so properties missing from the edit model take
-            // their default values in the update.
-            Repository.Update(Mapper.Map<TEntity>(editInputModel));
+            // The stored entity is found by the member marked with KeyAttribute and the edit model
+            // is mapped onto it, so members the edit model lacks keep their stored values.
+            var entity = Repository.Find(AttributeHelpers.GetAttributeValue<int?>(editInputModel, typeof(System.ComponentModel.DataAnnotations.KeyAttribute)));
+            Repository.Update(Mapper.Map(editInputModel, entity));
             // Commits the update; a failure here leaves the staged change in the context.
             Repository.SaveChanges();
         }

@@ -74,9 +74,10 @@ namespace MelmeRen.Mvc.Controllers
         /// <param name="editInputModel">The edit input model.</param>
         public virtual void SaveChanges(TEditInputModel editInputModel)
         {
-            // The update sends a new mapped object, so fields the edit model lacks are set to
-            // their defaults.
-            Repository.Update(Mapper.Map<TEntity>(editInputModel));
+            // The stored entity is found by the member marked with KeyAttribute and the edit model
+            // is mapped onto it, so members the edit model lacks keep their stored values.
+            var entity = Repository.Find(AttributeHelpers.GetAttributeValue<int?>(editInputModel, typeof(System.ComponentModel.DataAnnotations.KeyAttribute)));
+            Repository.Update(Mapper.Map(editInputModel, entity));
             Repository.SaveChanges();
         }
         #endregion

@@ -33,9 +33,10 @@ namespace MelmeRen.Mvc.Controllers
 
         public virtual void SaveChanges(TUpdateInputModel editInputModel)
         {
-            // A new entity is built from the input here, so members the input does not carry
-            // arrive at Update as defaults.
-            Repository.Update(Mapper.Map<TEntity>(editInputModel));
+            // The stored entity is found by the member marked with KeyAttribute and the edit model
+            // is mapped onto it, so members the edit model lacks keep their stored values.
+            var entity = Repository.Find(AttributeHelpers.GetAttributeValue<int?>(editInputModel, typeof(System.ComponentModel.DataAnnotations.KeyAttribute)));
+            Repository.Update(Mapper.Map(editInputModel, entity));
             Repository.SaveChanges();
         }
 
