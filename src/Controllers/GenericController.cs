@@ -56,7 +56,7 @@ namespace MelmeRen.Mvc.Controllers
 
         protected internal RedirectToRouteResultWithPaging RedirectToActionWithPaging(string actionName, string controllerName)
         {
-            return RedirectToActionWithPaging(actionName, controllerName, (RouteValueDictionary)null);
+            return RedirectToActionWithPaging(actionName, controllerName, null);
         }
 
         protected internal virtual RedirectToRouteResultWithPaging RedirectToActionWithPaging(string actionName, string controllerName, RouteValueDictionary routeValues)
@@ -64,7 +64,7 @@ namespace MelmeRen.Mvc.Controllers
             // Without route data, only the given values and the paging values are merged;
             // otherwise the current route values are merged as well, so the redirect keeps the
             // current route context.
-            RouteValueDictionary mergedRouteValues = RouteData == null ? RouteValuesHelpers.MergeRouteValues(actionName, controllerName, (RouteValueDictionary)null, RouteValueDictionaryWithPagingFactory.Create(HttpContext, routeValues), true) : RouteValuesHelpers.MergeRouteValues(actionName, controllerName, RouteData.Values, RouteValueDictionaryWithPagingFactory.Create(HttpContext, routeValues), true);
+            RouteValueDictionary mergedRouteValues = RouteData == null ? RouteValuesHelpers.MergeRouteValues(actionName, controllerName, null, RouteValueDictionaryWithPagingFactory.Create(HttpContext, routeValues), true) : RouteValuesHelpers.MergeRouteValues(actionName, controllerName, RouteData.Values, RouteValueDictionaryWithPagingFactory.Create(HttpContext, routeValues), true);
             
             return new RedirectToRouteResultWithPaging(mergedRouteValues);
         }
